@@ -1303,7 +1303,7 @@ namespace RENRILIA.Special.Base
         #endregion
 
 
-        private static WebService.ServiceWse GetWebServiceReference()
+        internal static WebService.ServiceWse GetWebServiceReference()
         {
             return GetWebServiceReference(frmMain.guid);
         }
