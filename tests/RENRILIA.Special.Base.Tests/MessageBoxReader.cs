@@ -3,6 +3,10 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+// 消息框和 WebServiceSpecial 设置是整个进程共用的，测试依次运行
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace RENRILIA.Special.Base.Tests
 {
