@@ -8,8 +8,7 @@ namespace RENRILIA.Special.Base.Tests
         [Fact]
         public void ServerThatDoesNotAnswerShowsNetworkErrorAndReturnsNull()
         {
-            String url = System.Configuration.ConfigurationManager.AppSettings[WSLayer.IG_WEBSERVICEURI_KEY];
-            MessageBoxReader.SetWebService("http://127.0.0.1:1/iCargo_WebService/Service.asmx");
+            String url = MessageBoxReader.SetWebService("http://127.0.0.1:1/iCargo_WebService/Service.asmx");
             String id = "";
             String[] box;
             try
