@@ -1363,7 +1363,7 @@ namespace RENRILIA.Special.Base
                 service.Url = "http://localhost/iCargo_WebService/Service.asmx";
             }
 
-            service.Credentials = (System.Net.NetworkCredential)System.Net.CredentialCache.DefaultCredentials;
+            service.Credentials = System.Net.CredentialCache.DefaultCredentials;
         }
 
 
